@@ -44,7 +44,7 @@ namespace System.Windows
             }
         }
 
-        // The plug-in's part: start the app on a fresh page.
+        // The plug-in's part: start the app on a fresh page, then play the user's actions.
         public void Run(string[] args)
         {
             HtmlPage.Document.QueryString.Clear();
@@ -57,6 +57,49 @@ namespace System.Windows
             }
             Startup?.Invoke(this, startup);
             Console.WriteLine(RootVisual);
+            for (string line; (line = Console.ReadLine()) != null; Console.WriteLine(RootVisual))
+            {
+                try
+                {
+                    Act(line.Split(' ', 3));
+                }
+                catch (Exception exception)
+                {
+                    var unhandled = new ApplicationUnhandledExceptionEventArgs(exception);
+                    UnhandledException?.Invoke(this, unhandled);
+                    if (!unhandled.Handled) throw;
+                }
+            }
+            Exit?.Invoke(this, EventArgs.Empty);
+        }
+
+        void Act(string[] action)
+        {
+            var page = RootVisual.Descendants();
+            switch (action[0])
+            {
+                case "type":
+                    page.First(e => (string)e.Attribute("Name") == action[1]).SetAttributeValue("Text", action.Length > 2 ? action[2] : "");
+                    break;
+                case "click":
+                    page.OfType<Button>().First(b => (string)b.Content == action[1]).OnClick();
+                    break;
+                case "mouse":
+                    var mouse = new MouseButtonEventArgs(new Point(double.Parse(action[1]), double.Parse(action[2])));
+                    var canvas = page.OfType<Canvas>().First();
+                    canvas.Elements().OfType<UIElement>().LastOrDefault(e => Holds(e, "Canvas.Left", "Width", mouse.Point.X) && Holds(e, "Canvas.Top", "Height", mouse.Point.Y))?.OnMouseLeftButtonDown(mouse);
+                    canvas.OnMouseLeftButtonDown(mouse);
+                    break;
+                case "wait":
+                    foreach (var timer in DispatcherTimer.Started.ToList()) timer.Pass(double.Parse(action[1]));
+                    break;
+            }
+        }
+
+        static bool Holds(XElement element, string start, string size, double point)
+        {
+            var from = (double?)element.Attribute(start) ?? 0;
+            return point >= from && point < from + ((double?)element.Attribute(size) ?? 0);
         }
     }
 
@@ -92,6 +135,7 @@ namespace System.Windows
     {
         public UIElement() : base("UIElement") => Name = GetType().Name;
         public event MouseButtonEventHandler MouseLeftButtonDown;
+        internal void OnMouseLeftButtonDown(MouseButtonEventArgs e) => MouseLeftButtonDown?.Invoke(this, e);
     }
 }
 
@@ -137,6 +181,7 @@ namespace System.Windows.Controls
     {
         public object Content { get => (string)Attribute("Content"); set => SetAttributeValue("Content", value); }
         public event RoutedEventHandler Click;
+        internal void OnClick() => Click?.Invoke(this, new RoutedEventArgs());
     }
 
     public class TextBox : UIElement
@@ -156,6 +201,7 @@ namespace System.Windows.Input
 
     public class MouseButtonEventArgs(Point point) : RoutedEventArgs
     {
+        internal Point Point => point;
         public Point GetPosition(UIElement relativeTo) => point;
     }
 }
@@ -199,9 +245,16 @@ namespace System.Windows.Threading
     public class DispatcherTimer
     {
         internal static List<DispatcherTimer> Started = new();
+        double waited;
         public TimeSpan Interval { get; set; }
         public event EventHandler Tick;
         public void Start() => Started.Add(this);
+
+        // Ticks once for each whole Interval that has passed; the rest is carried on.
+        internal void Pass(double milliseconds)
+        {
+            for (waited += milliseconds; waited >= Interval.TotalMilliseconds; waited -= Interval.TotalMilliseconds) Tick?.Invoke(this, EventArgs.Empty);
+        }
     }
 }
 
