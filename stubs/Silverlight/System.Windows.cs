@@ -85,13 +85,14 @@ namespace System.Windows
                     page.OfType<Button>().First(b => (string)b.Content == action[1]).OnClick();
                     break;
                 case "mouse":
-                    var mouse = new MouseButtonEventArgs(new Point(double.Parse(action[1]), double.Parse(action[2])));
+                    var point = new Point(double.Parse(action[1]), double.Parse(action[2]));
+                    var mouse = new MouseButtonEventArgs(point);
                     var canvas = page.OfType<Canvas>().First();
-                    canvas.Elements().OfType<UIElement>().LastOrDefault(e => Holds(e, "Canvas.Left", "Width", mouse.Point.X) && Holds(e, "Canvas.Top", "Height", mouse.Point.Y))?.OnMouseLeftButtonDown(mouse);
+                    canvas.Elements().OfType<UIElement>().LastOrDefault(e => Holds(e, "Canvas.Left", "Width", point.X) && Holds(e, "Canvas.Top", "Height", point.Y))?.OnMouseLeftButtonDown(mouse);
                     canvas.OnMouseLeftButtonDown(mouse);
                     break;
                 case "wait":
-                    foreach (var timer in DispatcherTimer.Started.ToList()) timer.Pass(double.Parse(action[1]));
+                    foreach (var timer in DispatcherTimer.Started) timer.Pass(double.Parse(action[1]));
                     break;
             }
         }
@@ -201,7 +202,6 @@ namespace System.Windows.Input
 
     public class MouseButtonEventArgs(Point point) : RoutedEventArgs
     {
-        internal Point Point => point;
         public Point GetPosition(UIElement relativeTo) => point;
     }
 }
