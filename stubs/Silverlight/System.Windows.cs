@@ -16,7 +16,7 @@ namespace System.Windows
         public event EventHandler<StartupEventArgs> Startup;
         public event EventHandler Exit;
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
-        public UIElement RootVisual { get; set; }
+        public UIElement RootVisual { get; set => field ??= value; } // set once, as in Silverlight
 
         public static void LoadComponent(object component, Uri resourceLocator)
         {

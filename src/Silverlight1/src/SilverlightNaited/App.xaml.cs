@@ -23,7 +23,6 @@ namespace SilverlightNaited
         private void Application_Startup(object sender, StartupEventArgs e)
         {
             
-                RootVisual = new MainPage();
 
             string param = null;
 
@@ -36,6 +35,7 @@ namespace SilverlightNaited
 
             if (param == null)
             {
+                RootVisual = new MainPage();
                 return;
             }
 
@@ -76,6 +76,10 @@ namespace SilverlightNaited
             if(param.Equals("RuuduHiir"))
             {
                 RootVisual = new RuuduHiir();
+            }
+            if (RootVisual == null)
+            {
+                RootVisual = new MainPage();
             }
         }
 
