@@ -20,7 +20,7 @@ namespace SilverlightNaited
             ajastin.Start();
         }
 
-        public void tiks(Object o, EventArgs saatja)
+        public void tiks(Object saatja, EventArgs e)
         {
             x = x + 1;
             Canvas.SetLeft(ruut1, x);
