@@ -31,8 +31,8 @@ namespace System.Windows
             {
                 var name = attribute.Name.LocalName;
                 element.SetAttributeValue(name, attribute.Value);
-                var handled = element.GetType().GetEvent(name);
-                handled?.AddEventHandler(element, Delegate.CreateDelegate(handled.EventHandlerType, component, attribute.Value));
+                var eventInfo = element.GetType().GetEvent(name);
+                eventInfo?.AddEventHandler(element, Delegate.CreateDelegate(eventInfo.EventHandlerType, component, attribute.Value));
                 if (name == "Name") component.GetType().GetField(attribute.Value, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(component, element);
             }
             foreach (var child in xaml.Elements())
